@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using WMS;
 
 namespace 链接数据库
 {
@@ -14,6 +15,7 @@ namespace 链接数据库
             Application.EnableVisualStyles();
             // Must run before any window is created, or it throws.
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form { Text = PubVar.appName });
         }
     }
 }
