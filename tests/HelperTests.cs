@@ -37,5 +37,16 @@ public class HelperTests
         table.Rows[0]["Extra"] = DBNull.Value;
         Assert.Null(table.Rows[0].TryGet("Extra"));
         Assert.Null(table.Rows[0].TryGet("Value"));
+
+        var counts = new DataTable();
+        counts.Columns.Add("Count", typeof(int));
+        counts.Rows.Add(DBNull.Value);
+        counts.Rows.Add(3);
+        Assert.Equal(new int?[] { null, 3 }, counts.ToList<CountModel>().Select(m => m.Count));
+    }
+
+    public class CountModel
+    {
+        public int? Count { get; set; }
     }
 }

@@ -33,9 +33,9 @@ namespace WMS
                         if (dt.Columns.Contains(pi.Name))
                         {
                             object value = dr[pi.Name];
-                            // DBNull becomes an empty string, so a property fed by a nullable
-                            // column must accept a string.
-                            value = value == System.DBNull.Value ? "" : value;
+                            // DBNull becomes an empty string for a string property, and null
+                            // (the type's default) for any other.
+                            value = value == System.DBNull.Value ? (pi.PropertyType == typeof(string) ? "" : null) : value;
                             pi.SetValue(obj, value, null);
                         }
                     }
